@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class MoveCamera : MonoBehaviour {
+
+	public Transform camera;
+	private bool touched;
+	private int count;
+
+	void Start () {
+	}
+	
+
+	void Update () {
+		if (touched) {
+			// The blend factor grows by 0.01 per frame, reaching 1 after 100 frames, so the glide
+			// ends on the fixed spot.
+			camera.transform.position = Vector3.Lerp(camera.transform.position, new Vector3(2.01896F,-1.669785F,-10), 1f * count++ / 100f);
+		}
+	}
+	
+	/// <summary>
+	/// Uses the 3D trigger callback, so it fires only for 3D colliders.
+	/// </summary>
+	void OnTriggerEnter (Collider other){
+		if (other.tag == "Player") {
+			touched = true;
+		}
+	}
+}

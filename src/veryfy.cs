@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class veryfy : MonoBehaviour {
+	
+	public int roomLabel;
+
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	void OnTriggerEnter(Collider other){
+		if(other.collider.tag == "Player"){
+			// Assumes a parent holding a BackgroundChanger; the label becomes its activeRoom.
+			transform.parent.GetComponent<BackgroundChanger>().activeRoom = roomLabel;
+		}
+	}
+}
