@@ -68,7 +68,7 @@ public static class Host {
 		Vector3 at = GameObject.Find ("Main Camera").transform.position;
 		return string.Format (CultureInfo.InvariantCulture,
 			"velocity=({0:0.##}, {1:0.##}) scaleX={2} menu={3} controller={4} item={5} room={6} shown={7} camera=({8:0.##}, {9:0.##}, {10:0.##})",
-			hero.rigidbody2D.velocity.x, hero.rigidbody2D.velocity.y, hero.transform.localScale.x,
+			hero.rigidbody2D.velocity.x, hero.rigidbody2D.velocity.y, hero.localScale.x,
 			GameObject.Find ("MenuBox").GetComponent<SpriteRenderer> ().enabled, hero.GetComponent<PlayerController> ().enabled,
 			GameObject.Find ("Item") != null, background.GetComponent<BackgroundChanger> ().activeRoom,
 			string.Join (",", background.GetComponentsInChildren<SpriteRenderer> ().Where (r => r.enabled).Select (r => r.name)),
