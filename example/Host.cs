@@ -20,14 +20,14 @@ public static class Host {
 		GameObject hero = new GameObject ("Hero");
 		hero.tag = "Player";
 		hero.AddComponent<Rigidbody2D> ();
-		hero.AddComponent<Collider> ();
+		hero.AddComponent<BoxCollider2D> ();
 		hero.AddComponent<PlayerController> ();
 		GameObject menuBox = new GameObject ("MenuBox");
 		menuBox.AddComponent<SpriteRenderer> ();
 		menuBox.AddComponent<BoxCollider2D> ();
 		new GameObject ("MenuMaster").AddComponent<MenuController> ();
 		GameObject item = new GameObject ("Item");
-		item.AddComponent<Collider> ();
+		item.AddComponent<BoxCollider2D> ();
 		item.AddComponent<ObjectReaction> ();
 		Transform background = new GameObject ("Background").AddComponent<BackgroundChanger> ().transform;
 		foreach (string variant in new[] { "aDark", "aLight", "aBlurry", "cDark", "cLight", "cBlurry" })
@@ -56,9 +56,9 @@ public static class Host {
 			Input.mouseButtonsDown.Add (0);
 		Send (GameObject.scene, "FixedUpdate", true);
 		int enter = Array.IndexOf (words, "enter");
-		Collider other = enter >= 0 && enter + 2 < words.Length ? GameObject.Find (words[enter + 2])?.GetComponent<Collider> () : null;
+		Collider2D other = enter >= 0 && enter + 2 < words.Length ? GameObject.Find (words[enter + 2])?.GetComponent<Collider2D> () : null;
 		if (other != null)
-			Send (new[] { GameObject.Find (words[enter + 1]) }, "OnTriggerEnter", false, other);
+			Send (new[] { GameObject.Find (words[enter + 1]) }, "OnTriggerEnter2D", false, other);
 		if (words.Contains ("click"))
 			Send (new[] { GameObject.Find ("Item") }, "OnMouseOver", false);
 		Send (GameObject.scene, "Update", true);

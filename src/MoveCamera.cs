@@ -19,9 +19,9 @@ public class MoveCamera : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Uses the 3D trigger callback, so it fires only for 3D colliders.
+	/// Uses the 2D trigger callback, as the hero moves by 2D physics.
 	/// </summary>
-	void OnTriggerEnter (Collider other){
+	void OnTriggerEnter2D (Collider2D other){
 		if (other.tag == "Player") {
 			touched = true;
 		}

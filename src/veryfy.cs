@@ -13,8 +13,8 @@ public class veryfy : MonoBehaviour {
 	
 	}
 
-	void OnTriggerEnter(Collider other){
-		if(other.collider.tag == "Player"){
+	void OnTriggerEnter2D(Collider2D other){
+		if(other.tag == "Player"){
 			// Assumes a parent holding a BackgroundChanger; the label becomes its activeRoom.
 			transform.parent.GetComponent<BackgroundChanger>().activeRoom = roomLabel;
 		}

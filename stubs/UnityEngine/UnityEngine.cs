@@ -72,7 +72,6 @@ namespace UnityEngine {
 		public string tag { get { return gameObject.tag; } }
 		public Transform transform { get { return gameObject.transform; } }
 		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D> (); } }
-		public Collider collider { get { return GetComponent<Collider> (); } }
 		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T> (); }
 		public T[] GetComponentsInChildren<T> () where T : Component {
 			return GameObject.scene.Where (g => {
@@ -103,8 +102,6 @@ namespace UnityEngine {
 	}
 
 	public class SpriteRenderer : Renderer { }
-
-	public class Collider : Component { }
 
 	public class Collider2D : Component {
 		public bool enabled = true;
