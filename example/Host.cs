@@ -42,6 +42,8 @@ public static class Host {
 		new GameObject ("CameraTrigger").AddComponent<MoveCamera> ().camera = camera;
 		Send (GameObject.scene, "Awake", false);
 		Send (GameObject.scene, "Start", true);
+		// The hero starts standing on the floor.
+		Send (new[] { hero }, "OnCollisionEnter2D", false, new Collision2D ());
 	}
 
 	// One frame, in Unity's order; the words are right, left, jump, click and enter TRIGGER OBJECT.

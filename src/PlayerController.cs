@@ -43,11 +43,18 @@ public class PlayerController : MonoBehaviour {
 			Flip ();
 		else if ( h < 0 && facingRight)
 			Flip ();
-		// There is no grounded check here, so every press adds upward force, 200 × jumpForce =
-		// 1000 with the default.
-		if(Input.GetButtonDown("Jump"))
+		// A press adds upward force, 200 × jumpForce = 1000 with the default, only while the hero
+		// is grounded; it stays in the air until it lands again.
+		if(Input.GetButtonDown("Jump") && grounded){
 			rigidbody2D.AddForce(Vector2.up*200f*jumpForce);
+			grounded = false;
+		}
 
+	}
+
+	// Landing on something grounds the hero.
+	void OnCollisionEnter2D (Collision2D other){
+		grounded = true;
 	}
 
 	//muda a direção do personagem quando ele vira

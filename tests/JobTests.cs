@@ -16,7 +16,9 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void JumpPushesUp () {
+	public void JumpPushesUpOnlyFromTheGround () {
+		Assert.StartsWith ("velocity=(0, 20) ", Host.Frame ("jump"));
+		Host.Frame ("jump"); // closes the menu that the first press opened
 		Assert.StartsWith ("velocity=(0, 20) ", Host.Frame ("jump"));
 	}
 

@@ -109,6 +109,8 @@ namespace UnityEngine {
 
 	public class BoxCollider2D : Collider2D { }
 
+	public class Collision2D { }
+
 	public class Rigidbody2D : Component {
 		public Vector2 velocity;
 
