@@ -46,7 +46,8 @@ public static class Host {
 		Send (new[] { hero }, "OnCollisionEnter2D", false, new Collision2D ());
 	}
 
-	// One frame, in Unity's order; the words are right, left, jump, click and enter TRIGGER OBJECT.
+	// One frame, in Unity's order; the words are right, left, jump, click, enter TRIGGER OBJECT
+	// and, last, the number of physics steps if not 1.
 	public static string Frame (string line) {
 		string[] words = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
 		Input.axes["Horizontal"] = words.Contains ("right") ? 1 : words.Contains ("left") ? -1 : 0;
@@ -56,7 +57,8 @@ public static class Host {
 		Input.mouseButtonsDown.Clear ();
 		if (words.Contains ("click"))
 			Input.mouseButtonsDown.Add (0);
-		Send (GameObject.scene, "FixedUpdate", true);
+		for (int step = int.TryParse (words.LastOrDefault (), out int steps) ? steps : 1; step > 0; step--)
+			Send (GameObject.scene, "FixedUpdate", true);
 		int enter = Array.IndexOf (words, "enter");
 		Collider2D other = enter >= 0 && enter + 2 < words.Length ? GameObject.Find (words[enter + 2])?.GetComponent<Collider2D> () : null;
 		if (other != null)

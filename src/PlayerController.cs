@@ -22,7 +22,13 @@ public class PlayerController : MonoBehaviour {
 	}
 
 	void Update () {
-	
+		// Read once per frame, as FixedUpdate may run zero or several times in one: a press adds
+		// upward force, 200 × jumpForce = 1000 with the default, for the next physics step, only
+		// while the hero is grounded; it stays in the air until it lands again.
+		if(Input.GetButtonDown("Jump") && grounded){
+			rigidbody2D.AddForce(Vector2.up*200f*jumpForce);
+			grounded = false;
+		}
 	}
 
 	void FixedUpdate () {
@@ -43,13 +49,6 @@ public class PlayerController : MonoBehaviour {
 			Flip ();
 		else if ( h < 0 && facingRight)
 			Flip ();
-		// A press adds upward force, 200 × jumpForce = 1000 with the default, only while the hero
-		// is grounded; it stays in the air until it lands again.
-		if(Input.GetButtonDown("Jump") && grounded){
-			rigidbody2D.AddForce(Vector2.up*200f*jumpForce);
-			grounded = false;
-		}
-
 	}
 
 	// Landing on something grounds the hero.

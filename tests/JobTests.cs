@@ -17,7 +17,7 @@ public class JobTests {
 
 	[Fact]
 	public void JumpPushesUpOnlyFromTheGround () {
-		Assert.StartsWith ("velocity=(0, 20) ", Host.Frame ("jump"));
+		Assert.StartsWith ("velocity=(0, 20) ", Host.Frame ("jump 0"));
 		Host.Frame ("jump"); // closes the menu that the first press opened
 		Assert.StartsWith ("velocity=(0, 20) ", Host.Frame ("jump"));
 	}
