@@ -14,7 +14,7 @@ public class MoveCamera : MonoBehaviour {
 		if (touched) {
 			// The blend factor grows by 0.01 per frame, reaching 1 after 100 frames, so the glide
 			// ends on the fixed spot.
-			camera.transform.position = Vector3.Lerp(camera.transform.position, new Vector3(2.01896F,-1.669785F,-10), 1f * count++ / 100f);
+			camera.transform.position = Vector3.Lerp(camera.transform.position, new Vector3(2.01896F,-1.669785F,-10), count++ / 100f);
 		}
 	}
 	
